@@ -24,7 +24,7 @@ namespace DRAVEVIO.Robotics.Tps.Controls
                 // wait text through it.
                 _tpsRM = new TpsResourceManager();
 
-                // Create text brush
+                // Create border brush
                 _brush = new SolidBrush(Color.Black);
 
                 // This also sets this.Text, which goes to the title panel, so the title reads
