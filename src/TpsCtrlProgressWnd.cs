@@ -77,8 +77,8 @@ namespace DRAVEVIO.Robotics.Tps.Controls
             try
             {
                 // center the window
-                this.Location = new System.Drawing.Point((newParent.Width - base.Width) / 2, 
-                    (newParent.Height - base.Height) / 2);
+                this.Location = new Point((newParent.Width - this.Width) / 2,
+                    (newParent.Height - this.Height) / 2);
 
                 // set as parent form
                 newParent.Controls.Add(this);
@@ -146,10 +146,10 @@ namespace DRAVEVIO.Robotics.Tps.Controls
             {
                 // Draws a 1-pixel black border as four strips: top, right, bottom, then left. They
                 // are painted before base.OnPaint so that the base painting comes after them.
-                e.Graphics.FillRectangle(_brush, 0, 0,  base.Width, 1);
-                e.Graphics.FillRectangle(_brush, base.Width - 1, 0, 1, base.Height);
-                e.Graphics.FillRectangle(_brush, 0, base.Height - 1, base.Width, 1);
-                e.Graphics.FillRectangle(_brush, 0, 0,  1, base.Height);
+                e.Graphics.FillRectangle(_brush, 0, 0, this.Width, 1);
+                e.Graphics.FillRectangle(_brush, this.Width - 1, 0, 1, this.Height);
+                e.Graphics.FillRectangle(_brush, 0, this.Height - 1, this.Width, 1);
+                e.Graphics.FillRectangle(_brush, 0, 0, 1, this.Height);
 
                 base.OnPaint(e);
             }
